@@ -139,6 +139,7 @@ namespace em2668
         // Controls the initial display setup, creating each channel display and adding it the parent control.
         public static void Init(Control parent, Chip Chip, ChipDisplay ChipDisplay)
         {
+            parent.Controls.Clear();
             channels = new ChannelDisplay[Chip.NumChannels];
             int x = spacer; int y = spacer;
             int ch = 0;

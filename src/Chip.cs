@@ -31,7 +31,7 @@ namespace em2668
         {
             get { return this.channels.Length; }
         }
-        public string OBDEREN
+        public string LTC
         {
             get { return this.obderen; }
         }

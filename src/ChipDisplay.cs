@@ -38,6 +38,8 @@ namespace em2668
 		/// </summary>
 		private bool internalUpdate = false;
 		private bool allSpansMatch = true;
+		// The span jumper value given at start, which restarts use again.
+		private int jumperSpanVal = 7;
 
 		// Designer Generated
 		private System.ComponentModel.IContainer components;
@@ -227,7 +229,7 @@ namespace em2668
 		
 		private void resetButton_Click(object sender, EventArgs e)
 		{
-			StartDac(true, useInternalReferenceCheck.Checked, spanAllCombo.SelectedIndex);
+			StartDac(true, useInternalReferenceCheck.Checked, jumperSpanVal);
 		}
 
 		/// <summary>
@@ -481,7 +483,10 @@ namespace em2668
 					if (result == DialogResult.Abort || result == DialogResult.Cancel)
 					{
 						if (restart)
+						{
 							Application.Exit();
+							return;
+						}
 						else
 							throw new UserRequestedShutdownException();
 					}
@@ -491,7 +496,11 @@ namespace em2668
 			chip = new Chip(dac);
 			ChannelDisplay.SetChip(chip);
 			
+			// New channel displays show volts and get the current view.
+			UseVoltsCheck.Checked = true;
 			ChannelDisplay.Init(this.channelPanel, chip, this);
+			channelPanel.Size = channelPanel.PreferredSize;
+			ChannelDisplay.DoNormalMode = isNormalView;
 			// Init abSelectBits group
 			abSelectBits2List.Visible = true;
 			// Briefly turning on AutoSize gives the group's natural width with both lists visible.
@@ -632,8 +641,8 @@ namespace em2668
 
 
 		/// <summary>
-		/// OK restarts the board with the current reference and span combo index, and Abort exits
-		/// the program. Any other result leaves the state unchanged.
+		/// OK restarts the board with the current reference and the span jumper value given at
+		/// start, and Abort exits the program. Any other result leaves the state unchanged.
 		/// </summary>
 		public void HandleError(HardwareException he)
 		{
@@ -653,7 +662,7 @@ namespace em2668
 			}
 			else if (result == DialogResult.OK)
 			{
-				StartDac(true, useInternalReferenceCheck.Checked, spanAllCombo.SelectedIndex);
+				StartDac(true, useInternalReferenceCheck.Checked, jumperSpanVal);
 			}
 		}
 
@@ -684,7 +693,8 @@ namespace em2668
 			JumperSettingsDialog dialog = new JumperSettingsDialog();
 			if (dialog.ShowDialog() == DialogResult.OK)
 			{
-				StartDac(false, dialog.IsInternalRef, dialog.SpanVal);
+				jumperSpanVal = dialog.SpanVal;
+				StartDac(false, dialog.IsInternalRef, jumperSpanVal);
 				IsNormalView = true;
 
 				// Create Event Listeners late to avoid having methods called before objects were created
