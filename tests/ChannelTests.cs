@@ -29,7 +29,7 @@ namespace em2668.Tests
 		[Fact]
 		public void WriteAndUpdateSendsTheTypedValueAndShowsItAsOutput()
 		{
-			Call(channel, "powerDownButton_Click", null, EventArgs.Empty);
+			Control<Button>("powerDownButton").PerformClick();
 			Control<RegisterValueEntry>("valueEntry").Value = 2.5m;
 			Assert.Equal(new[] { "SPI 32 80 00" }, Frames(Control<Button>("writeUpdateButton").PerformClick));
 			Assert.Equal("2.5000000", Control<RegisterValueDisplay>("dacRegisterDisplay").Text);

@@ -109,7 +109,7 @@ namespace em2668.Tests
 		}
 
 		/// <summary>
-		/// Runs the program's own Main, with the timers set up by the given answers.
+		/// Runs the program's own Main; the dialogs are answered as set up before.
 		/// </summary>
 		public static void RunProgram()
 		{
