@@ -81,8 +81,10 @@ namespace em2668.Tests
 			Assert.StartsWith("No demo board", messages[0]);
 		}
 
-		[Fact]
-		public void ExitInTheErrorDialogOfARestartEndsTheProgram()
+		[Theory]
+		[InlineData(false)]
+		[InlineData(true)]
+		public void ExitInTheErrorDialogEndsTheProgramEvenAfterARetry(bool retry)
 		{
 			Plug("LTC2668-16");
 			int asked = 0;
@@ -96,11 +98,15 @@ namespace em2668.Tests
 				};
 				return DialogResult.OK;
 			});
-			// Retry with the board still gone, then Exit, even though the board is back by then.
-			Answer<ErrorDialog>(d => { asked++; return DialogResult.OK; },
-				d => { asked++; Plug("LTC2668-16"); return DialogResult.Abort; });
+			// Exit, at once or after a Retry with the board still gone, even though the board is
+			// back by then.
+			Func<ErrorDialog, DialogResult> exit = d => { asked++; Plug("LTC2668-16"); return DialogResult.Abort; };
+			if (retry)
+				Answer<ErrorDialog>(d => { asked++; return DialogResult.OK; }, exit);
+			else
+				Answer(exit);
 			List<string> frames = Frames(RunProgram);
-			Assert.Equal(2, asked);
+			Assert.Equal(retry ? 2 : 1, asked);
 			Assert.Single(frames, "SPI 50 00 00");
 		}
 
