@@ -95,7 +95,6 @@ namespace em2668.Tests
 			SetShared("useVolts", true);
 			SetShared("toggle", false);
 			SetShared("monitored", -1);
-			Span.Bits = 16;
 			ChipDisplay display = new ChipDisplay();
 			Answer<JumperSettingsDialog>(d =>
 			{

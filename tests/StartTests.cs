@@ -17,6 +17,19 @@ namespace em2668.Tests
 			Forget();
 		}
 
+		/// <summary>
+		/// Answers the jumper dialog with OK and does what is given once the program's window shows.
+		/// </summary>
+		static void WhenShown(Action<ChipDisplay> action)
+		{
+			Answer<JumperSettingsDialog>(d =>
+			{
+				ChipDisplay display = Application.OpenForms.OfType<ChipDisplay>().Single(f => !f.IsDisposed);
+				display.Shown += delegate { action(display); };
+				return DialogResult.OK;
+			});
+		}
+
 		[Fact]
 		public void StartDrivesTheBoardToTheKnownStateAndShowsEveryChannel()
 		{
@@ -88,15 +101,10 @@ namespace em2668.Tests
 		{
 			Plug("LTC2668-16");
 			int asked = 0;
-			Answer<JumperSettingsDialog>(d =>
+			WhenShown(display =>
 			{
-				ChipDisplay display = Application.OpenForms.OfType<ChipDisplay>().Single(f => !f.IsDisposed);
-				display.Shown += delegate
-				{
-					Plug(null);
-					Get<Button>(Channels[0], "writeUpdateButton").PerformClick();
-				};
-				return DialogResult.OK;
+				Plug(null);
+				Get<Button>(Channels[0], "writeUpdateButton").PerformClick();
 			});
 			// Exit, at once or after a Retry with the board still gone, even though the board is
 			// back by then.
@@ -131,12 +139,7 @@ namespace em2668.Tests
 		public void FileExitEndsTheProgram()
 		{
 			Plug("LTC2664-12");
-			Answer<JumperSettingsDialog>(d =>
-			{
-				ChipDisplay display = Application.OpenForms.OfType<ChipDisplay>().Single(f => !f.IsDisposed);
-				display.Shown += delegate { Get<ToolStripMenuItem>(display, "exitToolStripMenuItem1").PerformClick(); };
-				return DialogResult.OK;
-			});
+			WhenShown(display => Get<ToolStripMenuItem>(display, "exitToolStripMenuItem1").PerformClick());
 			List<string> frames = Frames(RunProgram);
 			Assert.Equal("SPI 90 00 00", frames.Last());
 		}
