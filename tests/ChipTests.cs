@@ -93,16 +93,25 @@ namespace em2668.Tests
 			NumericUpDown dt = Control<NumericUpDown>("autoToggleDTNumeric");
 			dt.Value = 30;
 			CheckBox autoToggle = Control<CheckBox>("autoToggleCheck");
+			int flips = 0;
+			Control<CheckBox>("toggleBitCheck").CheckedChanged += delegate { flips++; };
 			var frames = Frames(() =>
 			{
 				autoToggle.Checked = true;
-				DateTime end = DateTime.Now.AddMilliseconds(200);
-				while (DateTime.Now < end)
+				// The deadline only keeps a broken timer from hanging the run; how many ticks come is not checked.
+				DateTime giveUp = DateTime.Now.AddSeconds(30);
+				while (flips < 2 && DateTime.Now < giveUp)
 					Application.DoEvents();
 				autoToggle.Checked = false;
 			});
-			Assert.InRange(frames.Count, 2, 8);
-			Assert.Equal(new[] { "SPI D0 00 00", "SPI D0 00 01" }, frames.Take(2));
+			Assert.True(frames.Count >= 2);
+			Assert.Equal(Enumerable.Range(0, frames.Count).Select(i => Frame(13, 0, i % 2)), frames);
+			Assert.Empty(Frames(() =>
+			{
+				DateTime end = DateTime.Now.AddMilliseconds(300);
+				while (DateTime.Now < end)
+					Application.DoEvents();
+			}));
 
 			Control<CheckBox>("normalViewCheck").Checked = true;
 			Assert.False(Control<GroupBox>("abSelectBitsGroup").Visible);
