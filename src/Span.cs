@@ -118,9 +118,9 @@ namespace em2668
 
 		public int VoltsToCounts(double Volts)
 		{
-			// The value is rounded to the nearest 16-bit count and then masked down to the current
-			// resolution.
-			return (int)Math.Round((Volts - min) * 65536D / (max - min)) & mask;
+			// The value is rounded to the nearest 16-bit count, kept at or below full scale, and then
+			// masked down to the current resolution.
+			return Math.Min((int)Math.Round((Volts - min) * 65536D / (max - min)), 0xffff) & mask;
 		}
 
 		public static double VoltsToVolts(double Volts, Span StartSpan, Span EndSpan)

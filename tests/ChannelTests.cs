@@ -34,6 +34,9 @@ namespace em2668.Tests
 			Assert.Equal(new[] { "SPI 32 80 00" }, Frames(Control<Button>("writeUpdateButton").PerformClick));
 			Assert.Equal("2.5000000", Control<RegisterValueDisplay>("dacRegisterDisplay").Text);
 			Assert.Equal("Channel 2", Control<Label>("channelLabel").Text);
+			// The span's top, 5V, is full scale.
+			Control<RegisterValueEntry>("valueEntry").Value = 5m;
+			Assert.Equal(new[] { "SPI 32 FF FF" }, Frames(Control<Button>("writeUpdateButton").PerformClick));
 		}
 
 		[Fact]
