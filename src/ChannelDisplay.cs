@@ -250,15 +250,15 @@ namespace em2668
         public static void Monitor(int Channel)
         {
             // Restores the plain look of the previously monitored channel before marking the new
-            // one.
-            if (monitored != -1)
+            // one. A powered-down channel keeps its disabled look, and IsPowered marks it later.
+            if (monitored != -1 && channels[monitored].IsPowered)
             {
                 channels[monitored].BackGroundColor = SystemColors.Control;
                 channels[monitored].channelLabel.Text = "Channel " + monitored;
             }
             monitored = Channel;
             // Passing -1 clears monitoring without highlighting any channel.
-            if (Channel != -1)
+            if (Channel != -1 && channels[monitored].IsPowered)
             {
                 channels[monitored].BackGroundColor = Color.LemonChiffon;
                 channels[monitored].channelLabel.Text = "Channel " + monitored + " (Monitored)";

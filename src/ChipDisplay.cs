@@ -284,7 +284,13 @@ namespace em2668
 
 			if (!internalUpdate)
 			{
-				chip.SendToggle(toggleBitCheck.Checked);
+				try { chip.SendToggle(toggleBitCheck.Checked); }
+				catch (LibUFT.HardwareException he)
+				{
+					// Auto toggle stops first, so that its ticks open no more error dialogs.
+					autoToggleCheck.Checked = false;
+					HandleError(he);
+				}
 			}
 		}
 		
@@ -416,8 +422,9 @@ namespace em2668
 
 				// When spans differ, a single volts value can't be converted, so entry falls back
 				// to counts.
+				// Volts also stay off while the reference is external.
 				if (allSpansMatch)
-					UseVoltsCheck.Enabled = true;
+					UseVoltsCheck.Enabled = useInternalReferenceCheck.Checked;
 				else
 				{
 					if (UseVoltsCheck.Checked)
@@ -556,7 +563,8 @@ namespace em2668
 
 			// The handlers below are called directly with null arguments. This is because the
 			// combo SelectedIndexChanged listeners are attached only after the first StartDac, so
-			// at first start, setting SelectedIndex alone would not reach the chip.
+			// at first start, setting SelectedIndex alone would not reach the chip, and a button's
+			// PerformClick does nothing while the form is not yet shown.
 			dac.PowerDownAll();
 			
 			monitorMuxCombo.SelectedIndex = 0; // Disabled			
@@ -601,13 +609,13 @@ namespace em2668
 			
 			// 0V
 			int oldVal = allValueEntry.Counts;
-			// Following the "0V" note, jumper values 0..2 and the even values use the midscale
-			// code 0x8000, and the other values use code 0.
-			if (spanVal <= 2 || spanVal % 2 == 0)
+			// Jumper values 0..2 fix a bipolar span, where 0V is the midscale code 0x8000; the
+			// unipolar spans of the other values use code 0.
+			if (spanVal <= 2)
 				allValueEntry.Counts = 0x8000;
 			else
 				allValueEntry.Counts = 0x0000;
-			writeAllButton.PerformClick();
+			WriteAllButton_Click(null, null);
 			
 			// Turn all off
 			if (dac.NumChannels <= 8)
@@ -623,10 +631,10 @@ namespace em2668
 					abSelectBits2List.SetItemChecked(i, false);
 				}
 			}			
-			writeAllButton.PerformClick();
+			WriteAllButton_Click(null, null);
 			// The outputs are updated only after both registers hold the 0V code. The user's
 			// earlier value is restored in the entry field alone and is not written.
-			updateAllButton.PerformClick();
+			UpdateAllButton_Click(null, null);
 			
 			// Restore to old
 			if (restart)
@@ -674,8 +682,10 @@ namespace em2668
 			// program closes.
 			Process p = Process.Start(path, "noinstall");
 			p.WaitForExit();
+			int exitCode = p.ExitCode;
+			p.Dispose();
 
-			if (p.ExitCode == 1)
+			if (exitCode == 1)
 			{
 				Process.Start(path);
 				Application.Exit();

@@ -113,6 +113,18 @@ namespace em2668.Tests
 					Application.DoEvents();
 			}));
 
+			// With the board gone, Auto Toggle's first tick shows the error dialog once and stops.
+			Plug(null);
+			int errors = 0;
+			Func<ErrorDialog, DialogResult> ignore = d => { errors++; return DialogResult.Ignore; };
+			Answer(ignore, ignore, ignore);
+			autoToggle.Checked = true;
+			DateTime deadline = DateTime.Now.AddSeconds(30);
+			while (errors == 0 && DateTime.Now < deadline)
+				Application.DoEvents();
+			Assert.Equal(1, errors);
+			Assert.False(autoToggle.Checked);
+
 			Control<CheckBox>("normalViewCheck").Checked = true;
 			Assert.False(Control<GroupBox>("abSelectBitsGroup").Visible);
 			Assert.True(Get<Panel>(channel, "normalPanel").Visible);

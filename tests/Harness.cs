@@ -88,7 +88,7 @@ namespace em2668.Tests
 		/// <summary>
 		/// Shows the window as the program does: the jumper dialog answered OK, then the start.
 		/// </summary>
-		public static ChipDisplay Start(string identity, List<string> frames = null, bool externalRef = false)
+		public static ChipDisplay Start(string identity, List<string> frames = null, bool externalRef = false, int jumper = 7)
 		{
 			Plug(identity);
 			// Each window starts as in a new process: the channel displays' shared state reset.
@@ -99,6 +99,7 @@ namespace em2668.Tests
 			Answer<JumperSettingsDialog>(d =>
 			{
 				Get<RadioButton>(d, "externalRefRadio").Checked = externalRef;
+				Get<NumericUpDown>(d, "spanNumeric").Value = jumper;
 				return DialogResult.OK;
 			});
 			List<string> sent = Frames(display.Show);

@@ -65,6 +65,10 @@ namespace em2668.Tests
 					Assert.True(channelPanel.ClientRectangle.Contains(channel.Bounds));
 				}
 			}
+			// Jumper 4 fixes 0V to 10V, where 0V is code 0.
+			frames.Clear();
+			using (Start("LTC2668-16", frames, false, 4))
+				Assert.Equal(new[] { "SPI 80 00 00", "SPI 80 00 00" }, frames.Where(f => f.StartsWith("SPI 80")));
 		}
 
 		[Fact]
