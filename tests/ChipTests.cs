@@ -95,23 +95,23 @@ namespace em2668.Tests
 			CheckBox autoToggle = Control<CheckBox>("autoToggleCheck");
 			int flips = 0;
 			Control<CheckBox>("toggleBitCheck").CheckedChanged += delegate { flips++; };
+			// Pumps events until done, or for the time given. Where done is awaited, the time only keeps
+			// a broken timer from hanging the run; how many ticks come is not checked.
+			void Pump(Func<bool> done, int ms)
+			{
+				DateTime end = DateTime.Now.AddMilliseconds(ms);
+				while (!done() && DateTime.Now < end)
+					Application.DoEvents();
+			}
 			var frames = Frames(() =>
 			{
 				autoToggle.Checked = true;
-				// The deadline only keeps a broken timer from hanging the run; how many ticks come is not checked.
-				DateTime giveUp = DateTime.Now.AddSeconds(30);
-				while (flips < 2 && DateTime.Now < giveUp)
-					Application.DoEvents();
+				Pump(() => flips >= 2, 30000);
 				autoToggle.Checked = false;
 			});
 			Assert.True(frames.Count >= 2);
 			Assert.Equal(Enumerable.Range(0, frames.Count).Select(i => Frame(13, 0, i % 2)), frames);
-			Assert.Empty(Frames(() =>
-			{
-				DateTime end = DateTime.Now.AddMilliseconds(300);
-				while (DateTime.Now < end)
-					Application.DoEvents();
-			}));
+			Assert.Empty(Frames(() => Pump(() => false, 300)));
 
 			// With the board gone, Auto Toggle's first tick shows the error dialog once and stops.
 			Plug(null);
@@ -119,9 +119,7 @@ namespace em2668.Tests
 			Func<ErrorDialog, DialogResult> ignore = d => { errors++; return DialogResult.Ignore; };
 			Answer(ignore, ignore, ignore);
 			autoToggle.Checked = true;
-			DateTime deadline = DateTime.Now.AddSeconds(30);
-			while (errors == 0 && DateTime.Now < deadline)
-				Application.DoEvents();
+			Pump(() => errors > 0, 30000);
 			Assert.Equal(1, errors);
 			Assert.False(autoToggle.Checked);
 
