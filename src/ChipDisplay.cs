@@ -158,7 +158,7 @@ namespace em2668
 
 			// Setting every channel's span can change UseVoltsCheck, so the earlier state is put
 			// back once all spans match again.
-			ChannelDisplay.SetAllSpan((int) span);
+			ChannelDisplay.SetAllSpan(span);
 			AllSpansMatch = true;
 			UseVoltsCheck.Checked = old_useVolts;
 
@@ -320,7 +320,7 @@ namespace em2668
 
 				// The view is chosen by which button raised the event, not by its checked state.
 				// Clicking the button that is already active therefore keeps the current view.
-				bool newState = (sender == (object) normalViewCheck);
+				bool newState = (sender == normalViewCheck);
 				if (newState != IsNormalView)
 				{
 					SuspendLayout();

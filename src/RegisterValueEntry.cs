@@ -29,7 +29,7 @@ namespace em2668
 				if (useVolts)
 					Value = (decimal)span.CountsToVolts(counts);
 				else
-					Value = (decimal)(counts & Span.Mask);
+					Value = counts & Span.Mask;
 
 				internalUpdate = false;
 			}
@@ -106,9 +106,9 @@ namespace em2668
 
 						Minimum = decimal.Zero;
 						Maximum = 65535m;
-						Value = (decimal)counts;
+						Value = counts;
 						// One step moves by one least significant bit of the current resolution.
-						Increment = (decimal)Span.Increment;
+						Increment = Span.Increment;
 					}
 
 					internalUpdate = false;

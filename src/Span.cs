@@ -125,8 +125,7 @@ namespace em2668
 
 		public static double VoltsToVolts(double Volts, Span StartSpan, Span EndSpan)
 		{
-			int Counts = StartSpan.VoltsToCounts(Volts);
-			return EndSpan.CountsToVolts(Counts);
+			return EndSpan.CountsToVolts(StartSpan.VoltsToCounts(Volts));
 		}
 
 		private Span(SpanType Type = SpanType.Unipolar0To5)
